@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts the example's scene on a data folder of the test's own and drives it with the example's commands.
+public static class Game
+{
+    public static string Start(string folder = null)
+    {
+        folder = folder ?? Path.Combine(Path.GetTempPath(), "colorbox-test-" + Guid.NewGuid().ToString("N"));
+        Do(() => Scene.Load(folder));
+        return folder;
+    }
+
+    public static string Do(params string[] commands)
+    {
+        return Do(() => Array.ForEach(commands, Host.Execute));
+    }
+
+    static string Do(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
+
+    public static string Show()
+    {
+        return Do("show");
+    }
+
+    public static string GridRow(int y)
+    {
+        int[,] grid = Host.Grid();
+        string row = "";
+        for (int x = 0; x < GridScript.GRIDX - 1; x++)
+            row += grid[x, y];
+        return row;
+    }
+}
