@@ -60,13 +60,17 @@ public static class Host
         string[] typeAndIndex = parts[0].Split('#');
         Type type = gameType(typeAndIndex[0]);
         MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
-            .FirstOrDefault(m => m.Name == parts[1] && m.GetParameters().Length == (argument.HasValue ? 1 : 0));
+            .FirstOrDefault(m => m.Name == parts[1] && m.GetParameters().Count(p => !p.IsOptional) <= (argument.HasValue ? 1 : 0)
+                && m.GetParameters().Length >= (argument.HasValue ? 1 : 0));
         if (method == null)
             throw new ArgumentException("no method " + target);
         object instance = method.IsStatic ? null : live(type, typeAndIndex.Length > 1 ? int.Parse(typeAndIndex[1]) : 1);
         try
         {
-            method.Invoke(instance, argument.HasValue ? new object[] { argument.Value } : new object[0]);
+            object[] arguments = method.GetParameters().Select(p => p.IsOptional ? Type.Missing : null).ToArray();
+            if (argument.HasValue)
+                arguments[0] = argument.Value;
+            method.Invoke(instance, BindingFlags.OptionalParamBinding, null, arguments, null);
         }
         catch (TargetInvocationException e)
         {
@@ -150,8 +154,11 @@ public static class Host
         }
         else
         {
+            Image image = go.GetComponent<Image>();
             if (text != null && !string.IsNullOrEmpty(text.text))
                 Console.WriteLine("  " + text.text);
+            else if (image != null && image.sprite != null)
+                Console.WriteLine("  (" + image.sprite.name + ")");
             foreach (Transform child in go.transform)
                 showObject(child.gameObject);
         }

@@ -121,24 +121,6 @@ public static class Scene
         ui.backgroundPanels = sprites("backgroundPanel", 5);
         ui.gameBackgrounds = sprites("gameBackground", 5);
 
-        SpecialeffectsScript effects = managers.AddComponent<SpecialeffectsScript>();
-        GameObject explosion = Engine.Prefab(obj("Explosion"));
-        explosion.AddComponent<ParticleAnimator>();
-        effects.explosionPrefab = explosion;
-        effects.colorMixParticleSystem = Engine.Prefab(obj("ColorMixParticles"));
-        effects.clickSound = clip("click");
-        effects.mixSound = clip("mix");
-        effects.backSound = clip("back");
-        effects.starGrowinSound = clip("star");
-        effects.fallSound = clip("fall");
-        effects.boxSwipe = clip("swipe");
-        effects.unlockSound = clip("unlock");
-        effects.explosionSounds = new[] { clip("explosion") };
-        effects.afterExplosionSound = clip("afterExplosion");
-        effects.newHighscoreSound = clip("newHighscore");
-        effects.bgMusicSource = obj("Music", managers).AddComponent<AudioSource>();
-        effects.bgMusicSource.clip = clip("music");
-
         Tutorials tutorials = managers.AddComponent<Tutorials>();
         tutorials.tutorialFont = new Font("tutorialFont");
         tutorials.handImage = new Sprite("hand");
@@ -182,6 +164,25 @@ public static class Scene
         gui.mainCanvas = mainCanvas;
         gui.gameBackground = gameBackground;
         gui.gameBackground2 = gameBackground2;
+
+        // the sound starts after GUIScript has applied the saved mute
+        SpecialeffectsScript effects = obj("Effects").AddComponent<SpecialeffectsScript>();
+        GameObject explosion = Engine.Prefab(obj("Explosion"));
+        explosion.AddComponent<ParticleAnimator>();
+        effects.explosionPrefab = explosion;
+        effects.colorMixParticleSystem = Engine.Prefab(obj("ColorMixParticles"));
+        effects.clickSound = clip("click");
+        effects.mixSound = clip("mix");
+        effects.backSound = clip("back");
+        effects.starGrowinSound = clip("star");
+        effects.fallSound = clip("fall");
+        effects.boxSwipe = clip("swipe");
+        effects.unlockSound = clip("unlock");
+        effects.explosionSounds = new[] { clip("explosion") };
+        effects.afterExplosionSound = clip("afterExplosion");
+        effects.newHighscoreSound = clip("newHighscore");
+        effects.bgMusicSource = obj("Music", effects.gameObject).AddComponent<AudioSource>();
+        effects.bgMusicSource.clip = clip("music");
     }
 
     static void buildMainMenu(GameObject canvas)

@@ -49,3 +49,26 @@ public static class Game
         return row;
     }
 }
+
+public static class Play
+{
+    static readonly string[] directions = { "up", "right", "down", "left" };
+
+    public static string OpenLevel(int stage, int level)
+    {
+        return Game.Do("tap SlideButtonNoSlider#" + stage + ".ButtonClick", "tap GUIScript.LoadLevel " + level);
+    }
+
+    public static string Swipe(Mutare m)
+    {
+        return Game.Do("swipe " + m.x + " " + m.y + " " + directions[(int)m.dir]);
+    }
+
+    public static string SolveByHints(int stage, int level)
+    {
+        string output = "";
+        for (int i = 1; i <= CampaignLevels.LevelMoves[stage, level]; i++)
+            output += Swipe(CampaignLevels.getHint(stage, level, i));
+        return output;
+    }
+}
