@@ -7,10 +7,12 @@ using Xunit;
 // Starts the example's scene on a data folder of the test's own and drives it with the example's commands.
 public static class Game
 {
+    public static string Started;
+
     public static string Start(string folder = null)
     {
         folder = folder ?? Path.Combine(Path.GetTempPath(), "colorbox-test-" + Guid.NewGuid().ToString("N"));
-        Do(() => Scene.Load(folder));
+        Started = Do(() => Scene.Load(folder));
         return folder;
     }
 
