@@ -1,0 +1,61 @@
+using Xunit;
+
+public class HintTests
+{
+    [Fact]
+    public void HintSpendsOneAndPlaysTheEarlierHintMoves()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 5);
+        Game.Do("tap InGameElements.HintClick");
+        Assert.Equal(2, UserDataScript.GameData.hints);
+        Assert.Contains("(hand)", Game.Show());
+
+        Game.Do("tap InGameElements.HintClick");
+        Assert.Equal(1, UserDataScript.GameData.hints);
+        Assert.Equal(2, UserDataScript.GameData.usedHints[1, 5]);
+        Assert.Contains("[button Hint 1x]", Game.Show());
+
+        sbyte[,] expected = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
+        for (int x = 0; x < GridScript.GRIDX; x++)
+            for (int y = 0; y < GridScript.GRIDY; y++)
+                expected[x, y] = CampaignLevels.LevelGrid[1, 5, x, y];
+        GridHandler.doMoveOnGrid(ref expected, CampaignLevels.getHint(1, 5, 1));
+        Assert.True(GridScript.compareGrid(expected));
+        Assert.Contains("1/2", Game.Show());
+
+        Game.Do("tap InGameElements.HintClick");
+        Assert.Equal(1, UserDataScript.GameData.hints);
+    }
+
+    [Fact]
+    public void HintWithNoHintsLeftOpensTheShop()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 5);
+        UserDataScript.GameData.hints = 0;
+        Game.Do("tap InGameElements.HintClick");
+        Assert.Contains("== ShopMenu", Game.Show());
+        Game.Do("back");
+        Assert.DoesNotContain("ShopMenu", Game.Show());
+        Game.Do("swipe 2 0 right");
+        Assert.Contains("1/2", Game.Show());
+    }
+
+    [Fact]
+    public void RateDialogIsAskedOnceAfterAFewLevels()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 1);
+        Game.Do("swipe 2 0 right", "tap EndLevelMenu.NextClick", "swipe 3 0 left", "tap EndLevelMenu.NextClick");
+        Assert.DoesNotContain("Rate our app", Game.Show());
+        Game.Do("swipe 3 0 right", "tap EndLevelMenu.NextClick");
+        Assert.Contains("Rate our app", Game.Show());
+        Assert.Contains("Open URL: http://play.google.com/store/apps/details?id=com.AlviRo.ColorBox", Game.Do("tap DialogMenu.nextClick"));
+        Assert.True(UserDataScript.GameData.askedForReview);
+
+        Play.SolveByHints(1, 4);
+        Game.Do("tap EndLevelMenu.NextClick");
+        Assert.DoesNotContain("Rate our app", Game.Show());
+    }
+}
