@@ -44,6 +44,10 @@ public class ProgressTests
         Assert.Contains("[stage 2 Swapping] Highlight", screen);
         Assert.Contains("[stage 3 Combining] Locked", screen);
         Assert.True(UserDataScript.GameData.CampaignStageUnlocked[2]);
+
+        Game.Do("tap SlideButtonNoSlider#2.ButtonClick", "tap StageMenu.LevelClick 1");
+        Assert.Contains("Level 1", screen = Game.Show());
+        Assert.DoesNotContain("Combining colors isn't always the best solution.", screen);
     }
 
     [Fact]
