@@ -37,6 +37,7 @@ public class GooglePlayTests
         Assert.Equal(1, UserDataScript.GameData.CampaignMoves[1, 1]);
         Assert.Contains("[button 2 ☆☆☆] #", Game.Do("tap SlideButtonNoSlider#1.ButtonClick", "show"));
         Game.Start(folder);
+        Assert.True(GooglePlayServicies.loggedIn);
         Assert.Equal(1, UserDataScript.GameData.CampaignMoves[1, 1]);
     }
 }

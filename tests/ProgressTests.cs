@@ -75,6 +75,8 @@ public class ProgressTests
         Game.Do("swipe 3 0 right", "swipe 4 0 left", "swipe 3 0 right", "tap SkipMenu.nextClick");
         Assert.Contains("== ShopMenu", Game.Show());
         Assert.Equal(0, UserDataScript.GameData.skips);
+        Game.Do("back", "back");
+        Assert.Contains("0/1", Game.Show());
     }
 
     [Fact]

@@ -204,6 +204,8 @@ public class GUIScript : MonoBehaviour
 
 	static Menus screenUnderPanel()
 	{
+		if (SkipMenu.Menu().activeSelf)
+			return Menus.SkipMenu;
 		if (InGameElements.Menu().activeSelf)
 			return Menus.InGameMenu;
 		if (StageMenu.Instance.gameObject.activeSelf)
