@@ -85,8 +85,9 @@ public class UserDataScript
 		{
 			for (int l = 1; l <= CampaignLevels.LEVELS[s]; l++)
 			{
-				stars += LevelStars(s, l);
-				if (LevelStars(s, l) == 3)
+				int levelStars = LevelStars(s, l);
+				stars += levelStars;
+				if (levelStars == 3)
 					threeStarLevels++;
 			}
 		}
