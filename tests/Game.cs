@@ -66,6 +66,15 @@ public static class Play
         return Game.Do("swipe " + m.x + " " + m.y + " " + directions[(int)m.dir]);
     }
 
+    public static sbyte[,] LevelGrid(int stage, int level)
+    {
+        sbyte[,] grid = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
+        for (int x = 0; x < GridScript.GRIDX; x++)
+            for (int y = 0; y < GridScript.GRIDY; y++)
+                grid[x, y] = CampaignLevels.LevelGrid[stage, level, x, y];
+        return grid;
+    }
+
     public static string SolveByHints(int stage, int level)
     {
         string output = "";

@@ -16,10 +16,7 @@ public class HintTests
         Assert.Equal(2, UserDataScript.GameData.usedHints[1, 5]);
         Assert.Contains("[button Hint 1x]", Game.Show());
 
-        sbyte[,] expected = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
-        for (int x = 0; x < GridScript.GRIDX; x++)
-            for (int y = 0; y < GridScript.GRIDY; y++)
-                expected[x, y] = CampaignLevels.LevelGrid[1, 5, x, y];
+        sbyte[,] expected = Play.LevelGrid(1, 5);
         GridHandler.doMoveOnGrid(ref expected, CampaignLevels.getHint(1, 5, 1));
         Assert.True(GridScript.compareGrid(expected));
         Assert.Contains("1/2", Game.Show());

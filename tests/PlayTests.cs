@@ -12,10 +12,7 @@ public class PlayTests
         {
             for (int level = 1; level <= CampaignLevels.LEVELS[stage]; level++)
             {
-                sbyte[,] grid = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
-                for (int x = 0; x < GridScript.GRIDX; x++)
-                    for (int y = 0; y < GridScript.GRIDY; y++)
-                        grid[x, y] = CampaignLevels.LevelGrid[stage, level, x, y];
+                sbyte[,] grid = Play.LevelGrid(stage, level);
                 for (int i = 1; i <= CampaignLevels.LevelMoves[stage, level]; i++)
                     GridHandler.doMoveOnGrid(ref grid, CampaignLevels.getHint(stage, level, i));
                 Assert.True(grid.Cast<sbyte>().All(box => box == 0), "stage " + stage + " level " + level);

@@ -153,9 +153,7 @@ public class GUIScript : MonoBehaviour
 		else if (GameScript.Next() < 0)
 		{
 			leaveLevel();
-			MainMenu.Show();
-			MainMenu.TryAnimateUnlock();
-			activeMenu = Menus.MainMenu;
+			showMainMenu();
 		}
 		else
 		{
@@ -202,6 +200,13 @@ public class GUIScript : MonoBehaviour
 		Instance.mainCanvas.SetActive(true);
 	}
 
+	static void showMainMenu()
+	{
+		MainMenu.Show();
+		MainMenu.TryAnimateUnlock();
+		activeMenu = Menus.MainMenu;
+	}
+
 	static Menus screenUnderPanel()
 	{
 		if (SkipMenu.Menu().activeSelf)
@@ -228,9 +233,7 @@ public class GUIScript : MonoBehaviour
 				break;
 			case Menus.StageMenu:
 				StageMenu.Hide();
-				MainMenu.Show();
-				MainMenu.TryAnimateUnlock();
-				activeMenu = Menus.MainMenu;
+				showMainMenu();
 				break;
 			case Menus.InGameMenu:
 				leaveLevel();
