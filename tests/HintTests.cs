@@ -32,9 +32,12 @@ public class HintTests
         Play.OpenLevel(1, 5);
         UserDataScript.GameData.hints = 0;
         Game.Do("tap InGameElements.HintClick");
-        Assert.Contains("== ShopMenu", Game.Show());
+        string screen = Game.Show();
+        Assert.Contains("== ShopMenu", screen);
+        Assert.DoesNotContain("StageMenu", screen);
         Game.Do("back");
-        Assert.DoesNotContain("ShopMenu", Game.Show());
+        Assert.DoesNotContain("ShopMenu", screen = Game.Show());
+        Assert.DoesNotContain("StageMenu", screen);
         Game.Do("swipe 2 0 right");
         Assert.Contains("1/2", Game.Show());
     }

@@ -90,4 +90,18 @@ public class PlayTests
         Assert.Equal("0002000", Game.GridRow(1));
         Assert.Contains("0/1", Game.Show());
     }
+
+    [Fact]
+    public void ReplayPutsTheLevelBackAtItsStart()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 2);
+        Game.Do("swipe 4 0 right");
+
+        Assert.Contains("[analytics] retry clicked", Game.Do("tap InGameElements.ReplayClick"));
+
+        Assert.Equal("0002200", Game.GridRow(0));
+        Assert.Equal("0002000", Game.GridRow(1));
+        Assert.Contains("0/1", Game.Show());
+    }
 }

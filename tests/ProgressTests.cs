@@ -41,6 +41,7 @@ public class ProgressTests
         string screen = Game.Show();
         Assert.Contains("== MainMenu", screen);
         Assert.DoesNotContain("InGameElements", screen);
+        Assert.DoesNotContain("StageMenu", screen);
         Assert.Contains("[stage 2 Swapping] Highlight", screen);
         Assert.Contains("[stage 3 Combining] Locked", screen);
         Assert.True(UserDataScript.GameData.CampaignStageUnlocked[2]);

@@ -119,6 +119,7 @@ public class GUIScript : MonoBehaviour
 		GameScript.currentGameType = GameScript.GameType.Campaign;
 
 		Instance.mainCanvas.SetActive(false);
+		StageMenu.Hide();
 		EndLevelMenu.Hide();
 		SkipMenu.Hide();
 		InGameElements.Show();
