@@ -53,6 +53,12 @@ public class PlayTests
         Game.Do("swipe 2 0 right");
         Assert.Equal("0000000", Game.GridRow(0));
         Assert.Contains("Perfect!", Game.Show());
+
+        UserDataScript.GameData.CampaignStageUnlocked[3] = true;
+        Game.Do("back", "back", "back");
+        Play.OpenLevel(3, 7);
+        Play.SolveByHints(3, 7);
+        Assert.Contains("Perfect!", Game.Show());
     }
 
     [Fact]

@@ -241,6 +241,7 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 			yield return null;
 		}
 		if(box == null) {
+			boxesFading--;
 			yield break;
 		}
 		box.boxImage.color = targetColor;
