@@ -26,6 +26,21 @@ public class HintTests
     }
 
     [Fact]
+    public void HintAfterTheFirstMoveSpendsOneAndShowsItFromTheStart()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 5);
+        Play.Swipe(CampaignLevels.getHint(1, 5, 1));
+        Assert.DoesNotContain("Error", Game.Do("tap InGameElements.HintClick"));
+
+        Assert.Equal(2, UserDataScript.GameData.hints);
+        Assert.True(GridScript.compareGrid(Play.LevelGrid(1, 5)));
+        string screen = Game.Show();
+        Assert.Contains("0/2", screen);
+        Assert.Contains("(hand)", screen);
+    }
+
+    [Fact]
     public void HintWithNoHintsLeftOpensTheShop()
     {
         Game.Start();

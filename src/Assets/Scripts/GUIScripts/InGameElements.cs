@@ -207,7 +207,7 @@ public class InGameElements : MonoBehaviour
         {
             if (UserDataScript.hints > 0)
             {
-                if (UserDataScript.GameData.usedHints[GameScript.stage, GameScript.level] >= GameScript.movesDone) //they just advanced towards hint
+                if (UserDataScript.GameData.usedHints[GameScript.stage, GameScript.level] >= GameScript.movesDone || UserDataScript.GameData.usedHints[GameScript.stage, GameScript.level] == 0) //they just advanced towards hint
                     UserDataScript.useHint();
                 showHints();
             }
@@ -259,7 +259,7 @@ public class InGameElements : MonoBehaviour
 			}
 		}
 		bool restart = false;
-		if (GameScript.movesDone > CampaignLevels.LevelMoves[stage, level])
+		if (GameScript.movesDone > CampaignLevels.LevelMoves[stage, level] || GameScript.movesDone >= usedHints)
 			restart = true;
 		if (!restart) 
             for (int i = 1; i <= GameScript.movesDone; i++)
