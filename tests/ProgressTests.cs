@@ -52,6 +52,20 @@ public class ProgressTests
     }
 
     [Fact]
+    public void SkippingTheStagesLastLevelLeavesTheMainMenuForTheBackKey()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 12);
+        Game.Do("tap InGameElements.ForwardClick", "tap SkipMenu.nextClick");
+        Assert.StartsWith("== MainMenu", Game.Show());
+
+        Game.Do("back");
+        string screen = Game.Show();
+        Assert.Contains("== EndGameMenu", screen);
+        Assert.DoesNotContain("StageMenu", screen);
+    }
+
+    [Fact]
     public void OutOfMovesSkipSpendsASkipAndWithNoneLeftOpensTheShop()
     {
         Game.Start();

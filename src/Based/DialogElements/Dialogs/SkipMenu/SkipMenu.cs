@@ -130,9 +130,9 @@ public class SkipMenu : MonoBehaviour {
     public void nextClick() {
         if(UserDataScript.GameData.skips > 0) {
             UserDataScript.skipLevel(GameScript.level);
+            GUIScript.activeMenu = GUIScript.Menus.InGameMenu;
             GUIScript.LoadNextLevel();
             SkipMenu.Hide();
-            GUIScript.activeMenu = GUIScript.Menus.InGameMenu;
         } else {
             ShopMenu.Show();
             GUIScript.activeMenu = GUIScript.Menus.ShopMenu;
