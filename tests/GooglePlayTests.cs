@@ -22,6 +22,22 @@ public class GooglePlayTests
     }
 
     [Fact]
+    public void SettingsChangedWhileSignedInAreKeptAcrossRuns()
+    {
+        string folder = Game.Start();
+        Game.Do("tap MainMenu.GooglePlayGamesClick");
+        Play.OpenLevel(1, 1);
+        Game.Do("swipe 2 0 right", "back", "back", "back");
+        Game.Do("tap MainMenu.SettingsClick", "toggle SettingsMenu.soundToggle");
+        Game.Start(folder);
+        Assert.True(UserDataScript.GameData.muteSound);
+
+        Game.Do("tap MainMenu.SettingsClick", "toggle SettingsMenu.skin2Toggle");
+        Game.Start(folder);
+        Assert.Equal(2, UserDataScript.GameData.skin);
+    }
+
+    [Fact]
     public void ProgressComesBackFromTheCloudIntoAnEmptyLocalSave()
     {
         string folder = Game.Start();

@@ -72,7 +72,7 @@ public class SettingsMenu : MonoBehaviour {
         bool newVal = soundToggle.isOn;
         SpecialeffectsScript.muteSound = !newVal;
         UserDataScript.GameData.muteSound = !newVal;
-        UserDataScript.SaveData(false);
+        UserDataScript.SaveData(true);
     }
     
     public void MusicSet()
@@ -80,7 +80,7 @@ public class SettingsMenu : MonoBehaviour {
         bool newVal = musicToggle.isOn;
         SpecialeffectsScript.muteMusic = !newVal;
         UserDataScript.GameData.muteMusic = !newVal;
-        UserDataScript.SaveData(false);
+        UserDataScript.SaveData(true);
     }
     
     public void SkinSet()

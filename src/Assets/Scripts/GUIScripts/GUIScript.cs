@@ -86,7 +86,7 @@ public class GUIScript : MonoBehaviour
 		if (save)
 		{
 			UserDataScript.GameData.skin = skin;
-			UserDataScript.SaveData(false);
+			UserDataScript.SaveData(true);
 		}
 	}
 
