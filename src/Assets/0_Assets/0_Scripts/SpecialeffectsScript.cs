@@ -96,6 +96,7 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 	}
 
 	public static void ResetForNewLevel() {
+		Instance.StopAllCoroutines();
 		boxesFading = 0;
 	}
 
