@@ -41,6 +41,26 @@ public class HintTests
     }
 
     [Fact]
+    public void HintMovesPlayedFromTheStartPlayInTurnAndStopWithTheLevel()
+    {
+        Game.Start();
+        Play.OpenLevel(1, 6);
+        Game.Do("tap InGameElements.HintClick", "tap InGameElements.HintClick", "tap InGameElements.HintClick", "swipe 6 0 left", "tap InGameElements.HintClick");
+
+        sbyte[,] expected = Play.LevelGrid(1, 6);
+        GridHandler.doMoveOnGrid(ref expected, CampaignLevels.getHint(1, 6, 1));
+        GridHandler.doMoveOnGrid(ref expected, CampaignLevels.getHint(1, 6, 2));
+        Assert.True(GridScript.compareGrid(expected));
+        Assert.Contains("2/3", Game.Show());
+
+        Game.Do("tap InGameElements.UndoClick");
+        InGameElements.Instance.HintClick();
+        Game.Do("wait 0.4", "tap InGameElements.ReplayClick");
+        Play.Swipe(CampaignLevels.getHint(1, 6, 1));
+        Assert.Contains("1/3", Game.Show());
+    }
+
+    [Fact]
     public void HintWithNoHintsLeftOpensTheShop()
     {
         Game.Start();

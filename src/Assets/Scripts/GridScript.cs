@@ -64,6 +64,7 @@ public class GridScript : MonoBehaviour
 	public static void restartCoroutines()
 	{
 		gridIsProcessing = false;
+		Instance.isMovingAutomatically = false;
 		Instance.StopAllCoroutines();
 	}
 

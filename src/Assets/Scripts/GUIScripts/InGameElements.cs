@@ -278,6 +278,7 @@ public class InGameElements : MonoBehaviour
 				{
 					yield return new WaitForSeconds(movePauseDuration);
 				} while (GridScript.isBoxActive());
+				yield return new WaitForSeconds(movePauseDuration);
 			}
 			showHintHand(CampaignLevels.getHint(stage, level, usedHints));
 		}
