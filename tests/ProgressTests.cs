@@ -100,6 +100,11 @@ public class ProgressTests
         Game.Start();
         Game.Do("tap MainMenu.SettingsClick", "back");
         Assert.DoesNotContain("SettingsMenu", Game.Show());
+        Game.Do("tap MainMenu.SettingsClick");
+        SettingsMenu.Instance.HideIns();
+        Game.Do("wait 0.2", "tap MainMenu.SettingsClick");
+        Assert.Contains("== SettingsMenu", Game.Show());
+        Game.Do("back");
         Game.Do("tap MainMenu.ShopClick", "back");
         Assert.DoesNotContain("ShopMenu", Game.Show());
 

@@ -138,6 +138,7 @@ public class SettingsMenu : MonoBehaviour {
 	public static void Show()
 	{
 		Instance.gameObject.SetActive (true);
+		Instance.StopAllCoroutines ();
 		if (GUIScript.activeMenu == GUIScript.Menus.MainMenu) {
 			slideWith = MainMenu.Instance.footer.GetComponent<RectTransform> ();
 		}
