@@ -88,7 +88,10 @@ public class HintTests
         Assert.Contains("Rate our app", Game.Show());
         Assert.Contains("Open URL: http://play.google.com/store/apps/details?id=com.AlviRo.ColorBox", Game.Do("tap DialogMenu.nextClick"));
         Assert.True(UserDataScript.GameData.askedForReview);
+        Game.Do("back");
+        Assert.StartsWith("== StageMenu", Game.Show());
 
+        Play.OpenLevel(1, 4);
         Play.SolveByHints(1, 4);
         Game.Do("tap EndLevelMenu.NextClick");
         Assert.DoesNotContain("Rate our app", Game.Show());

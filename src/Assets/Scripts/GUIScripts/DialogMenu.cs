@@ -107,6 +107,7 @@ public class DialogMenu : MonoBehaviour
 
 	public static void Hide(bool fast = true)
 	{
+		GUIScript.activeMenu = GUIScript.screenUnderPanel();
 		if (fast)
 		{
 			Instance.StopAllCoroutines();

@@ -208,7 +208,7 @@ public class GUIScript : MonoBehaviour
 		activeMenu = Menus.MainMenu;
 	}
 
-	static Menus screenUnderPanel()
+	public static Menus screenUnderPanel()
 	{
 		if (SkipMenu.Menu().activeSelf)
 			return Menus.SkipMenu;
@@ -260,7 +260,6 @@ public class GUIScript : MonoBehaviour
 				break;
 			case Menus.DialogMenu:
 				DialogMenu.Instance.cancelClick();
-				activeMenu = screenUnderPanel();
 				break;
 		}
 	}
