@@ -104,7 +104,7 @@ public class GridScript : MonoBehaviour
 			{
 				if (newGrid[x, y] > 0)
 				{ // if newGrid[x, y] = 0, then we need to empty that spot
-					GameObject box = Instantiate(Instance.boxPrefab, new Vector3(x, y, 1f - x / 10f) + Instance.BoxesContainer.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
+					GameObject box = Instantiate(Instance.boxPrefab, new Vector3(x, y, 1f - x / 10f) + Instance.BoxesContainer.transform.position, new Quaternion(0, 0, 0, 0));
 					box.transform.parent = Instance.BoxesContainer.transform;
 					grid[x, y] = box.GetComponent<BoxScript>();
 					grid[x, y].changeTypeTo(newGrid[x, y], true);
@@ -155,7 +155,7 @@ public class GridScript : MonoBehaviour
 
 				if (newLevelGrid[x, y] > 0)
 				{
-					GameObject box = Instantiate(Instance.boxPrefab, new Vector3(x, y, 1f - x / 10f) + Instance.BoxesContainer2.transform.position, new Quaternion(0, 0, 0, 0)) as GameObject;
+					GameObject box = Instantiate(Instance.boxPrefab, new Vector3(x, y, 1f - x / 10f) + Instance.BoxesContainer2.transform.position, new Quaternion(0, 0, 0, 0));
 					box.transform.parent = Instance.BoxesContainer2.transform;
 					grid[x, y] = box.GetComponent<BoxScript>();
 					grid[x, y].changeTypeTo(newLevelGrid[x, y], true);

@@ -62,7 +62,7 @@ public class JellyButton : MonoBehaviour {
 	IEnumerator growthAnimation()
 	{
 		startAnimationIsGoing = true;
-		transform.localScale = new Vector2(0,0);
+		transform.localScale = Vector2.zero;
 		timeFromStart = 0;
 		if (startSmallDelay > 0)
 		{

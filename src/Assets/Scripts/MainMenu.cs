@@ -146,9 +146,9 @@ public class MainMenu : MonoBehaviour
             rect.anchorMin = new Vector2(marginDistance, currDistance - (buttonHeightToScreenRatio / containerHeightRatio));
             rect.anchorMax = new Vector2(1 - marginDistance, currDistance);
             currDistance -= (buttonHeightToScreenRatio + buttonDistanceToScreenRatio) / containerHeightRatio;
-            rect.localPosition = new Vector3(0, 0, 0);
-            rect.offsetMin = new Vector2(0, 0);
-            rect.offsetMax = new Vector2(0, 0);
+            rect.localPosition = Vector3.zero;
+            rect.offsetMin = Vector2.zero;
+            rect.offsetMax = Vector2.zero;
             rect.localScale = Vector3.one;
 
             SlideButtonNoSlider slide = btn.GetComponent<SlideButtonNoSlider>();            

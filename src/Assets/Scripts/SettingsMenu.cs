@@ -246,8 +246,8 @@ public class SettingsMenu : MonoBehaviour {
 		mainRectContainer.offsetMin = new Vector2 (0, desiredPosition);
 		mainRectContainer.offsetMax = new Vector2 (0, desiredPosition);
 		
-		headerRect.offsetMin = new Vector2 (0, 0);
-		headerRect.offsetMax = new Vector2 (0, 0);
+		headerRect.offsetMin = Vector2.zero;
+		headerRect.offsetMax = Vector2.zero;
 
 		if(slideWith != null){
 			slideWith.offsetMin = Vector2.zero;

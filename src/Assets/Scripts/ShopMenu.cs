@@ -29,7 +29,7 @@ public class ShopMenu : MonoBehaviour {
     private RectTransform mainRectContainer {
         get {
             if (mMainRectContainer == null) {
-                mMainRectContainer = ((GameObject) Instance.gameObject).GetComponent<RectTransform>();
+                mMainRectContainer = Instance.gameObject.GetComponent<RectTransform>();
             }
             return mMainRectContainer;
         }
@@ -150,7 +150,7 @@ public class ShopMenu : MonoBehaviour {
         }
 
         mainRectContainer.offsetMin = mainRectContainer.offsetMax = new Vector2(0, desiredPosition);
-        headerRect.offsetMin = headerRect.offsetMax = new Vector2(0, 0);
+        headerRect.offsetMin = headerRect.offsetMax = Vector2.zero;
         if (slideWith != null) {
             slideWith.offsetMin = slideWith.offsetMax = Vector2.zero;
         }
@@ -228,16 +228,16 @@ public class ShopMenu : MonoBehaviour {
         Vector2 anchorMin = new Vector2(marginDistance, currentPos - buttonHeightToScreenRatio / containerRatio);
         Vector2 anchorMax = new Vector2(1 - marginDistance, currentPos);
 
-        GameObject currentButton = (GameObject) Instantiate(prefabShopButton);
+        GameObject currentButton = Instantiate(prefabShopButton);
 
         RectTransform rectTransform = currentButton.GetComponent<RectTransform>();
         butoane[++curBtn] = currentButton;
         currentButton.transform.parent = buttonsContainer.transform;
         rectTransform.anchorMin = anchorMin;
         rectTransform.anchorMax = anchorMax;
-        rectTransform.localPosition = new Vector3(0, 0, 0);
-        rectTransform.offsetMin = new Vector2(0, 0);
-        rectTransform.offsetMax = new Vector2(0, 0);
+        rectTransform.localPosition = Vector3.zero;
+        rectTransform.offsetMin = Vector2.zero;
+        rectTransform.offsetMax = Vector2.zero;
         rectTransform.localScale = Vector3.one;
         currentPos = currentPos - (buttonHeightToScreenRatio + buttonDistanceToScreenRatio) / containerRatio;
 

@@ -117,7 +117,7 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 	/// </summary>
 	/// <param name="pos">World Pos.</param>
 	public static void CreateExplosion(UnityEngine.Vector3 pos, UnityEngine.Color color) {
-		UnityEngine.GameObject explosion = UnityEngine.Object.Instantiate(Instance.explosionPrefab, new UnityEngine.Vector3(pos.x, pos.y, -0.5f), new UnityEngine.Quaternion(0, 0, 0, 0)) as UnityEngine.GameObject;
+		UnityEngine.GameObject explosion = UnityEngine.Object.Instantiate(Instance.explosionPrefab, new UnityEngine.Vector3(pos.x, pos.y, -0.5f), new UnityEngine.Quaternion(0, 0, 0, 0));
 		UnityEngine.ParticleAnimator part = explosion.GetComponent<UnityEngine.ParticleAnimator>();
 
 		var colorAnimation = part.colorAnimation;
