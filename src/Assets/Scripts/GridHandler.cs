@@ -142,17 +142,14 @@ public class GridHandler : MonoBehaviour {
 	}
 	
 	private static void LetGridFall(ref sbyte[,] result) {
-		int levelX = GRIDX;
-		int levelY = GRIDY;
-		
-		for (sbyte x = 1; x < levelX; x++) {
-			for (sbyte y = 0; y < levelY; y++) {
-				if (result[y, x] > 0) {
-					sbyte k = (sbyte)(x - 1);
-					for (; k >= 0 && result[y, k] == 0; k--) ;
-					if (k < x - 1) {
-						result[y, k + 1] = result[y, x];
-						result[y, x] = 0;
+		for (sbyte y = 1; y < GRIDY; y++) {
+			for (sbyte x = 0; x < GRIDX; x++) {
+				if (result[x, y] > 0) {
+					sbyte k = (sbyte)(y - 1);
+					for (; k >= 0 && result[x, k] == 0; k--) ;
+					if (k < y - 1) {
+						result[x, k + 1] = result[x, y];
+						result[x, y] = 0;
 					}
 				}
 			}

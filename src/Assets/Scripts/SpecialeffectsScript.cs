@@ -138,15 +138,15 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 	/// <summary>
 	///     Plays the explosion sound with the specified index
 	/// </summary>
-	/// <param name="pos">Index of explosion sound.</param>
-	public static void CreateExplosionSound(int pos) {
-		if (pos < 0 || Instance.explosionSounds.Length <= pos) {
+	/// <param name="index">Index of explosion sound.</param>
+	public static void CreateExplosionSound(int index) {
+		if (index < 0 || Instance.explosionSounds.Length <= index) {
 			return;
 		}
 
 		if (!muteSound) {
 
-			UnityEngine.AudioSource.PlayClipAtPoint(Instance.explosionSounds[pos], UnityEngine.Vector3.zero);
+			UnityEngine.AudioSource.PlayClipAtPoint(Instance.explosionSounds[index], UnityEngine.Vector3.zero);
 		}
 	}
 

@@ -202,14 +202,14 @@ public class Tutorials : UnityEngine.MonoBehaviour {
 			scale = UnityEngine.Vector3.one;
 		}
 
-		UnityEngine.GameObject textObj = new UnityEngine.GameObject();
-		textObj.transform.parent = Instance.tutorialContainer.transform;
+		UnityEngine.GameObject imageObj = new UnityEngine.GameObject();
+		imageObj.transform.parent = Instance.tutorialContainer.transform;
 
-		UnityEngine.RectTransform trans = textObj.AddComponent<UnityEngine.RectTransform>();
+		UnityEngine.RectTransform trans = imageObj.AddComponent<UnityEngine.RectTransform>();
 		trans.anchorMin = getPerfectPosition(anchorMin);
 		trans.anchorMax = getPerfectPosition(anchorMax);
 
-		UnityEngine.UI.Image img = textObj.AddComponent<UnityEngine.UI.Image>();
+		UnityEngine.UI.Image img = imageObj.AddComponent<UnityEngine.UI.Image>();
 		img.sprite = sprite;
 		img.preserveAspect = proportional;
 

@@ -250,12 +250,12 @@ public class InGameElements : MonoBehaviour
 
 		int usedHints = UserDataScript.GameData.usedHints[stage, level];
 
-		sbyte[,] gridF = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
+		sbyte[,] hintGrid = new sbyte[GridScript.GRIDX, GridScript.GRIDY];
 		for (int x = 0; x < GridScript.GRIDX; x++)
 		{
 			for (int y = 0; y < GridScript.GRIDY; y++)
 			{
-				gridF[x, y] = CampaignLevels.LevelGrid[stage, level, x, y];
+				hintGrid[x, y] = CampaignLevels.LevelGrid[stage, level, x, y];
 			}
 		}
 		bool restart = false;
@@ -263,9 +263,9 @@ public class InGameElements : MonoBehaviour
 			restart = true;
 		if (!restart) 
             for (int i = 1; i <= GameScript.movesDone; i++)
-				GridHandler.doMoveOnGrid(ref gridF, CampaignLevels.getHint(stage, level, i));
+				GridHandler.doMoveOnGrid(ref hintGrid, CampaignLevels.getHint(stage, level, i));
 		
-		if (restart || !GridScript.compareGrid(gridF))
+		if (restart || !GridScript.compareGrid(hintGrid))
 		{
 			Debug.Log("different grids!");
 			GameScript.Restart();
