@@ -45,7 +45,7 @@ public class GridScript : MonoBehaviour
 
 	static float doTheMoveThreeshold = 0.25f;
 
-	static Action<GameObject> dp = delegate(GameObject child)
+	static Action<GameObject> destroyChild = delegate(GameObject child)
 	{
 		MonoBehaviour.Destroy(child);
 	};
@@ -145,7 +145,7 @@ public class GridScript : MonoBehaviour
 		{
 			children.Add(child.gameObject);
 		}
-		children.ForEach(dp);
+		children.ForEach(destroyChild);
 
 		for (int x = 0; x < GRIDX; x++)
 		{
@@ -198,7 +198,7 @@ public class GridScript : MonoBehaviour
 		{ // First BoxContainer
 			children.Add(child.gameObject);
 		}
-		children.ForEach(dp);
+		children.ForEach(destroyChild);
 
 		GameObject aux = BoxesContainer;
 		BoxesContainer = BoxesContainer2;
@@ -214,12 +214,7 @@ public class GridScript : MonoBehaviour
 		if (box == null)
 			return null;
 
-		BoxScript curentNeighbour = getBoxAt(box.originalPosition.x + x, box.originalPosition.y + y);
-
-		if (curentNeighbour == null)
-			return null;
-
-		return curentNeighbour;
+		return getBoxAt(box.originalPosition.x + x, box.originalPosition.y + y);
 	}
 
 	private static BoxScript getBoxAt(float x, float y)

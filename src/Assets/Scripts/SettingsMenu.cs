@@ -202,7 +202,6 @@ public class SettingsMenu : MonoBehaviour {
 		}
 
 		mainRectContainer.offsetMin = Vector2.zero;
-		mainRectContainer.offsetMin = Vector2.zero;
 		mainRectContainer.offsetMax = Vector2.zero;
 		
 		headerRect.offsetMin = new Vector2 (0, topDesiredPosition);

@@ -121,7 +121,7 @@ public class ShopMenu : MonoBehaviour {
             yield return null;
         }
 
-        mainRectContainer.offsetMin = mainRectContainer.offsetMin = mainRectContainer.offsetMax = Vector2.zero;
+        mainRectContainer.offsetMin = mainRectContainer.offsetMax = Vector2.zero;
         headerRect.offsetMin = headerRect.offsetMax = new Vector2(0, topDesiredPosition);
     }
 
