@@ -132,7 +132,6 @@ public class SlideButtonNoSlider : MonoBehaviour
 	IEnumerator HighlightAnimation() {
 		bigDelta = 0;
 		yield return new WaitForSeconds (sleepDelay);
-		bigDelta = Time.deltaTime;
 		bigDelta = 0;
 		while ((bigDelta < animationDuration) && !isClicking) {
 			bigDelta += Time.deltaTime;

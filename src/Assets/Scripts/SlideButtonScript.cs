@@ -123,7 +123,6 @@ public class SlideButtonScript : MonoBehaviour
 	IEnumerator HighlightAnimation() {
 		bigDelta = 0;
 		yield return new WaitForSeconds (sleepDelay);
-		bigDelta = Time.deltaTime;
 		bigDelta = 0;
 		while ((bigDelta < animationDuration) && !isClicking) {
 			bigDelta += Time.deltaTime;
