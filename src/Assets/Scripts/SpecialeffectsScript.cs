@@ -165,7 +165,7 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 	}
 
 	public static void PlayMixSound() {
-		if (!muteSound && Instance.clickSound != null) {
+		if (!muteSound && Instance.mixSound != null) {
 
 			UnityEngine.AudioSource.PlayClipAtPoint(Instance.mixSound, UnityEngine.Vector3.zero);
 		}
@@ -179,14 +179,14 @@ public class SpecialeffectsScript : UnityEngine.MonoBehaviour {
 	}
 
 	public static void PlayBackSound() {
-		if (!muteSound && Instance.clickSound != null) {
+		if (!muteSound && Instance.backSound != null) {
 
 			UnityEngine.AudioSource.PlayClipAtPoint(Instance.backSound, UnityEngine.Vector3.zero);
 		}
 	}
 
 	public static void PlayGrowingSound() {
-		if (!muteSound && Instance.clickSound != null) {
+		if (!muteSound && Instance.starGrowinSound != null) {
 
 			UnityEngine.AudioSource.PlayClipAtPoint(Instance.starGrowinSound, UnityEngine.Vector3.zero);
 		}
