@@ -113,7 +113,15 @@ public class ProgressTests
         Assert.Contains("== LegendaMenu", Game.Show());
         Game.Do("back");
         Assert.DoesNotContain("LegendaMenu", Game.Show());
-        Game.Do("swipe 2 0 right", "back");
+        Game.Do("tap InGameElements.LegendaClick");
+        LegendaMenu.Hide();
+        Game.Do("wait 0.1", "tap InGameElements.LegendaClick");
+        Assert.Contains("== LegendaMenu", Game.Show());
+        Game.Do("back", "swipe 2 0 right");
+        GUIScript.BackKeyPressed();
+        Game.Do("wait 0.1");
+        Assert.Contains("== EndLevelMenu", Game.Show());
+        Game.Do("wait 0.3");
         Assert.DoesNotContain("EndLevelMenu", Game.Show());
 
         Game.Do("back");
@@ -125,6 +133,12 @@ public class ProgressTests
         Game.Do("back");
         Assert.DoesNotContain("EndGameMenu", Game.Show());
         Game.Do("back");
+        GUIScript.BackKeyPressed();
+        Game.Do("wait 0.1");
+        Assert.Contains("== EndGameMenu", Game.Show());
+        GUIScript.BackKeyPressed();
+        Game.Do("wait 1");
+        Assert.Contains("== EndGameMenu", Game.Show());
         Assert.Contains("Application quit", Game.Do("tap EndGameMenu.OkClick"));
     }
 }

@@ -55,6 +55,7 @@ public class LegendaMenu : MonoBehaviour
     public static void Show()
     {
         GUIScript.setAlphaToArray(Instance.canvasRenderers, 0f);        
+        Instance.StopAllCoroutines();
         Instance.gameObject.SetActive(true);
         Instance.StartCoroutine(Instance.fadeIn());
         Instance.growAnimation();

@@ -45,6 +45,7 @@ public class SkipMenu : MonoBehaviour {
     }
 
     public static void Show(bool retry=false) {
+        Instance.StopAllCoroutines();
         Instance.gameObject.SetActive(true);
         Instance.StartCoroutine(Instance.fadeIn());
 
@@ -93,8 +94,8 @@ public class SkipMenu : MonoBehaviour {
             if(Instance.gameObject.activeSelf) {
                 Instance.StartCoroutine(Instance.fadeOut());
             }
-
-            Instance.gameObject.SetActive(false);
+            else
+                Instance.gameObject.SetActive(false);
         }
     }
 

@@ -56,6 +56,7 @@ public class EndGameMenu : MonoBehaviour
 	float fadeDuration = .3f;
 	public static void Show()
 	{
+		Instance.StopAllCoroutines();
 		Instance.gameObject.SetActive(true);
 		Instance.StartCoroutine(Instance.fadeIn());
 		
@@ -94,7 +95,8 @@ public class EndGameMenu : MonoBehaviour
 		{
 			Instance.StartCoroutine(Instance.fadeOut());
 		}
-		Instance.gameObject.SetActive(false);
+		else
+			Instance.gameObject.SetActive(false);
 
 	}
 	

@@ -114,6 +114,7 @@ public class EndLevelMenu : MonoBehaviour
 	public static void Show(int stars)
 	{
         SkipMenu.Hide();
+		Instance.StopAllCoroutines();
 		Instance.gameObject.SetActive(true);
 		Instance.StartCoroutine(Instance.fadeIn());
 
@@ -154,7 +155,8 @@ public class EndLevelMenu : MonoBehaviour
 		{
 			Instance.StartCoroutine(Instance.fadeOut());
 		}
-		Instance.gameObject.SetActive(false);
+		else
+			Instance.gameObject.SetActive(false);
 	}
 
     public void RetryClick()

@@ -41,10 +41,10 @@ public class GUIScript : MonoBehaviour
 
 		StageMenu.Hide();
 		InGameElements.Hide();
-		EndLevelMenu.Hide();
+		EndLevelMenu.Menu().SetActive(false);
 		SkipMenu.Hide();
 		DialogMenu.Hide();
-		EndGameMenu.Hide();
+		EndGameMenu.Menu().SetActive(false);
 		LegendaMenu.Instance.gameObject.SetActive(false);
 		MainMenu.Show();
 		activeMenu = Menus.MainMenu;
