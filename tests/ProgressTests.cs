@@ -52,6 +52,22 @@ public class ProgressTests
     }
 
     [Fact]
+    public void StagePageSnapsToTheLastPageAsked()
+    {
+        Game.Start();
+        UserDataScript.GameData.CampaignStageUnlocked[2] = true;
+        MainMenu.Instance.UpdateStageButtons();
+        Game.Do("tap SlideButtonNoSlider#2.ButtonClick");
+        Assert.True(StageMenu.pages > 1);
+
+        SnapScrollviewToPage.snapToPage(StageMenu.pages - 1);
+        Game.Do("wait 0.05");
+        SnapScrollviewToPage.snapToPage(0);
+        Game.Do("wait 1");
+        Assert.Equal(0f, StageMenu.Instance.LevelButtonsContainer.GetComponent<UnityEngine.RectTransform>().anchoredPosition.x);
+    }
+
+    [Fact]
     public void SkippingTheStagesLastLevelLeavesTheMainMenuForTheBackKey()
     {
         Game.Start();

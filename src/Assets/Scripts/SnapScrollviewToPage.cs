@@ -84,6 +84,7 @@ public class SnapScrollviewToPage : MonoBehaviour {
         else
             desiredPosition = new Vector2(-getPageSize()*page, containerRect.sizeDelta.y); 
 
+        Instance.StopAllCoroutines();
         if(containerRect != null) Instance.StartCoroutine(Instance.snapToPageAnimationTo(desiredPosition));
         currentPage = page;
         StageMenu.SetScrollBulletActive(page);
