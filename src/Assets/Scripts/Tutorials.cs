@@ -313,5 +313,6 @@ public class Tutorials : UnityEngine.MonoBehaviour {
 		foreach (UnityEngine.Transform child in Instance.tutorialContainer.transform) {
 			UnityEngine.Object.Destroy(child.gameObject);
 		}
+		hand = null;
 	}
 }
