@@ -33,7 +33,7 @@ public class GooglePlayServicies : UnityEngine.MonoBehaviour {
 		}
 	}
 
-	public static void Login(bool autoSaveDataToLocal = true) {
+	public static void Login(bool autoSaveDataToLocal = true, System.Action onLoggedIn = null) {
 		UnityEngine.Debug.Log("dadada");
 		if (!loggedIn) {
 			UnityEngine.Social.localUser.Authenticate((bool success) => {
@@ -41,6 +41,9 @@ public class GooglePlayServicies : UnityEngine.MonoBehaviour {
 					loggedIn = true;
 					UserDataScript.useGooglePlay();
 					LoadData(autoSaveDataToLocal);
+					if (onLoggedIn != null) {
+						onLoggedIn();
+					}
 				}
 			});
 		}
@@ -66,9 +69,11 @@ public class GooglePlayServicies : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public static void ShowAchievments() {
 		if (!loggedIn) {
-			Login();
+			Login(true, UnityEngine.Social.ShowAchievementsUI);
 		}
-		UnityEngine.Social.ShowAchievementsUI();
+		else {
+			UnityEngine.Social.ShowAchievementsUI();
+		}
 	}
 
 	/// <summary>
@@ -76,9 +81,11 @@ public class GooglePlayServicies : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public static void ShowLeaderboard() {
 		if (!loggedIn) {
-			Login();
+			Login(true, UnityEngine.Social.ShowLeaderboardUI);
 		}
-		UnityEngine.Social.ShowLeaderboardUI();
+		else {
+			UnityEngine.Social.ShowLeaderboardUI();
+		}
 	}
 
 	public static void SaveData(Data data) {
